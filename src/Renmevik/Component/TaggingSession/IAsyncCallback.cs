@@ -1,0 +1,11 @@
+using System;
+
+namespace Renmevik.Component.TaggingSession
+{
+    public interface IAsyncCallback : IAsyncCallbackBase
+    {
+        void HandleResult();
+
+        void HandleError(Exception ex);
+    }
+}

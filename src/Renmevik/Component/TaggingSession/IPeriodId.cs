@@ -1,0 +1,9 @@
+namespace Renmevik.Component.TaggingSession
+{
+    public interface IPeriodId
+    {
+        string Id { get; }
+
+        string ParentGameId { get; }
+    }
+}
