@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Renmevik.Common.TaggingSession;
-using static Renmevik.Common.TaggingSession.TaggingSessionService;
+using TaggingSessionService;
 
 namespace Renmevik.Component.TaggingSession
 {
@@ -11,7 +10,7 @@ namespace Renmevik.Component.TaggingSession
     /// </summary>
     class DataConversion
     {
-        internal static rpcTaggingEventInformation ToGrpc(Common.TaggingSession.EventDescription eventDescription, Func<long, long> toServerTime)
+        internal static rpcTaggingEventInformation ToGrpc(EventDescription eventDescription, Func<long, long> toServerTime)
         {
             // A null description becomes an empty message, not null, so callers can always send
             // the result.
@@ -44,14 +43,14 @@ namespace Renmevik.Component.TaggingSession
             return rpcEventInformation;
         }
 
-        internal static Common.TaggingSession.EventDescription FromGrpc(rpcTaggingEventInformation rpcEventInformation, Func<long, long> toLocalTime)
+        internal static EventDescription FromGrpc(rpcTaggingEventInformation rpcEventInformation, Func<long, long> toLocalTime)
         {
             if (rpcEventInformation == null)
             {
                 return null;
             }
 
-            var eventDescription = new Common.TaggingSession.EventDescription()
+            var eventDescription = new EventDescription()
             {
                 Label = rpcEventInformation.Label,
                 Description = rpcEventInformation.Description,
@@ -104,7 +103,7 @@ namespace Renmevik.Component.TaggingSession
 
         #region Metadata
 
-        internal static rpcMetadata ToGrpc(Common.TaggingSession.IMetadata metadata)
+        internal static rpcMetadata ToGrpc(IMetadata metadata)
         {
             // As with events, null metadata is sent as an empty message rather than null.
             if (metadata == null)
@@ -130,7 +129,7 @@ namespace Renmevik.Component.TaggingSession
             return output;
         }
 
-        internal static Common.TaggingSession.IMetadata FromGrpc(rpcMetadata rpcMetadata)
+        internal static IMetadata FromGrpc(rpcMetadata rpcMetadata)
         {
             if (rpcMetadata == null)
             {

@@ -364,8 +364,8 @@ namespace Renmevik.Component.TaggingSession
 
                         Logger?.LogWarning($"TaggingSessionClient - The renewal of the registration token has failed. Error: {ex2}. Giving-up automatic reconnection");
                         // Cancellation, as from LeaveSessionAsync, ends as Disconnected; any other
-                        // error ends as Failed.
-                        ConnectionState = (IsCancelException(ex2)) ? ConnectionState.Disconnected : ConnectionState.Failed;
+                        // error ends as UnrecoverableError.
+                        ConnectionState = (IsCancelException(ex2)) ? ConnectionState.Disconnected : ConnectionState.UnrecoverableError;
                         return;
                     }
 
@@ -385,14 +385,14 @@ namespace Renmevik.Component.TaggingSession
                         }
 
                         Logger?.LogWarning($"TaggingSessionClient- The renewal of the subscription has failed. Error: {ex3}. Giving-up automatic reconnection");
-                        ConnectionState = (IsCancelException(ex3)) ? ConnectionState.Disconnected : ConnectionState.Failed;
+                        ConnectionState = (IsCancelException(ex3)) ? ConnectionState.Disconnected : ConnectionState.UnrecoverableError;
                         return;
                     }
                 }
                 else
                 {
                     Logger?.LogWarning($"TaggingSessionClient - Subscription failed. Error: {ex1}. Giving-up automatic reconnection");
-                    ConnectionState = (IsCancelException(ex1)) ? ConnectionState.Disconnected : ConnectionState.Failed;
+                    ConnectionState = (IsCancelException(ex1)) ? ConnectionState.Disconnected : ConnectionState.UnrecoverableError;
                 }
             }
         }
