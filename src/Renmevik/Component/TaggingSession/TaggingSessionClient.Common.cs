@@ -181,6 +181,7 @@ namespace Renmevik.Component.TaggingSession
                 foreach (rpcSessionClient client in rpcClients.ClientList)
                 {
                     SessionClient sc = new SessionClient(client.Id, client.Information.Name, client.IsSubscribed);
+                    sc.Activity = DataConversion.FromGrpc(client.Activity);
                     scList.Add(sc);
                 }
             }

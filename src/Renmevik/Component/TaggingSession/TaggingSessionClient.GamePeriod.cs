@@ -20,8 +20,8 @@ namespace Renmevik.Component.TaggingSession
         public event PeriodAnnotatedHandler PeriodAnnotated;
 
         /// <summary>
-        /// atTime is in local clock ticks; -1 means "now", sent as m_clock.Time without offset
-        /// conversion.
+        /// atTime is in local clock ticks; -1 means "now", the local clock's reading. Either is
+        /// converted to server time before it is sent.
         /// </summary>
         public async Task<string> InitiateGameAsync(long atTime = -1, CancellationToken cancellationToken = default)
         {
@@ -34,7 +34,7 @@ namespace Renmevik.Component.TaggingSession
             {
                 rpcInitiateGameRequest request = new rpcInitiateGameRequest
                 {
-                    Time = atTime != -1 ? LocalToServerTime(atTime) : m_clock.Time,
+                    Time = LocalToServerTime(atTime != -1 ? atTime : m_clock.Time),
                     RegistrationToken = m_registrationToken
                 };
                 CallOptions callOptions = new CallOptions(cancellationToken: cancellationToken);
@@ -59,7 +59,7 @@ namespace Renmevik.Component.TaggingSession
             {
                 rpcEndGameRequest request = new rpcEndGameRequest
                 {
-                    Time = atTime != -1 ? LocalToServerTime(atTime) : m_clock.Time,
+                    Time = LocalToServerTime(atTime != -1 ? atTime : m_clock.Time),
                     RegistrationToken = m_registrationToken
                 };
                 CallOptions callOptions = new CallOptions(cancellationToken: cancellationToken);
@@ -159,7 +159,7 @@ namespace Renmevik.Component.TaggingSession
             {
                 rpcInitiatePeriodRequest request = new rpcInitiatePeriodRequest
                 {
-                    Time = atTime != -1 ? LocalToServerTime(atTime) : m_clock.Time,
+                    Time = LocalToServerTime(atTime != -1 ? atTime : m_clock.Time),
                     RegistrationToken = m_registrationToken
                 };
                 CallOptions callOptions = new CallOptions(cancellationToken: cancellationToken);
@@ -184,7 +184,7 @@ namespace Renmevik.Component.TaggingSession
             {
                 rpcEndPeriodRequest request = new rpcEndPeriodRequest
                 {
-                    Time = atTime != -1 ? LocalToServerTime(atTime) : m_clock.Time,
+                    Time = LocalToServerTime(atTime != -1 ? atTime : m_clock.Time),
                     RegistrationToken = m_registrationToken
                 };
                 CallOptions callOptions = new CallOptions(cancellationToken: cancellationToken);

@@ -25,6 +25,10 @@ namespace Renmevik.Component.TaggingSession
                     }
                     break;
 
+                    case rpcSessionNotification.NotificationOneofCase.SessionClosed:
+                        HandleSessionClosed();
+                        break;
+
                     case rpcSessionNotification.NotificationOneofCase.TaggingEventAdded:
                         {
                             NotifyTaggingEventAdded(notification.TaggingEventAdded.TaggingEvent);
