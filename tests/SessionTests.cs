@@ -51,5 +51,49 @@ namespace TaggingSession.Tests
 
             Assert.Same(second, await closed.Received());
         }
+
+        [Fact]
+        public async Task ClientSynchronisesWithTheSessionClock()
+        {
+            var broker = await m_host.ConnectBrokerAsync();
+            var sessionId = await broker.CreateTaggingSessionAsync(new TaggingSessionInformation { Title = "clock" });
+            var client = await broker.JoinSessionAsync(sessionId, "alice");
+            Assert.False(client.IsSynchronized);
+
+            client.Clock = new TestClock();
+
+            await TestHost.Until(() => client.IsSynchronized);
+            var sessionTime = await client.GetSessionTimeAsync();
+            Assert.True(sessionTime.Item1 > 0);
+            Assert.Equal(10_000_000, sessionTime.Item2);
+        }
+
+        [Fact]
+        public async Task TaggingBeforeAClockIsSetIsClockNotInitialized()
+        {
+            var broker = await m_host.ConnectBrokerAsync();
+            var sessionId = await broker.CreateTaggingSessionAsync(new TaggingSessionInformation { Title = "no clock" });
+            var client = await broker.JoinSessionAsync(sessionId, "alice");
+
+            Assert.Equal(ErrorCode.ClockNotInitialized, await TestHost.ErrorOf(() => client.AddTaggingEventAsync(new EventDescription { Label = "Goal" })));
+        }
+
+        [Fact]
+        public async Task SharedAndLocalEventIdsMapBothWays()
+        {
+            var client = (await m_host.JoinNewSessionAsync("alice"))[0];
+
+            client.AddSharedToLocalEventMap("shared", 7);
+            Assert.True(client.HasSharedEventInMap("shared"));
+            Assert.True(client.HasLocalEventInMap(7));
+            Assert.Equal(7, client.LocalIdForSharedEventId("shared"));
+            Assert.Equal("shared", client.SharedIdForLocalEventId(7));
+
+            Assert.True(client.RemoveSharedToLocalEventMap("shared"));
+            Assert.False(client.HasSharedEventInMap("shared"));
+            Assert.False(client.HasLocalEventInMap(7));
+            Assert.Equal(-1, client.LocalIdForSharedEventId("shared"));
+            Assert.Null(client.SharedIdForLocalEventId(7));
+        }
     }
 }

@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
+using System.Runtime.CompilerServices;
 using System.Threading;
+using System.Threading.Channels;
 using System.Threading.Tasks;
 using Renmevik.Component.TaggingSession;
 using Xunit;
@@ -82,6 +84,18 @@ namespace TaggingSession.Tests
         /// Waits for a notification, at most Timeout.
         /// </summary>
         public static Task<T> Received<T>(this TaskCompletionSource<T> received) => received.Task.WaitAsync(Timeout);
+
+        /// <summary>
+        /// Waits for the next of a series of notifications, at most the given time.
+        /// </summary>
+        public static Task<T> Next<T>(this Channel<T> received, TimeSpan? timeout = null) => received.Reader.ReadAsync().AsTask().WaitAsync(timeout ?? Timeout);
+
+        /// <summary>
+        /// The service blocks a pool thread for each subscription, so the tests, which hold many at
+        /// once, give the pool enough threads from the start.
+        /// </summary>
+        [ModuleInitializer]
+        internal static void GiveThePoolThreads() => ThreadPool.SetMinThreads(100, 100);
 
         public static async Task Until(Func<bool> condition)
         {

@@ -1261,7 +1261,7 @@ namespace TaggingSessionService
                 // compute corrected time point
                 if (gameTime.State == rpcGameTimeState.Paused)
                 {
-                    var deltaGameTime = (deltaTime / gTicksPerSecond) * gameTime.Frequency;
+                    var deltaGameTime = deltaTime * gameTime.Frequency / gTicksPerSecond;
                     lastTimePoint.Time += deltaTime;
                     lastTimePoint.GameTime += deltaGameTime;
                 }
