@@ -78,16 +78,18 @@ namespace TaggingSession.Tests
         [Fact]
         public async Task GameStartedNowComesBackNearTheLocalNow()
         {
-            var clients = await m_host.JoinNewSessionAsync("alice");
+            var broker = await m_host.ConnectBrokerAsync();
+            var sessionId = await broker.CreateTaggingSessionAsync(new TaggingSessionInformation { Title = "now" });
+            var alice = await broker.JoinSessionAsync(sessionId, "alice");
             var clock = new TestClock();
-            clients[0].Clock = clock;
-            await TestHost.Until(() => clients[0].IsSynchronized);
+            alice.Clock = clock;
+            await TestHost.Until(() => alice.IsSynchronized);
 
             var before = clock.Time;
-            var gameId = await clients[0].InitiateGameAsync();
+            var gameId = await alice.InitiateGameAsync();
             var after = clock.Time;
 
-            var game = await clients[0].GetGameAsync(gameId);
+            var game = await alice.GetGameAsync(gameId);
             Assert.InRange(game.CueIn, before - 50, after + 50);
         }
     }
