@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
@@ -10,18 +9,6 @@ namespace TaggingSession.Tests
 {
     public class LoggingTests
     {
-        private sealed class RecordingLogger : ILogger
-        {
-            public ConcurrentQueue<string> Lines { get; } = new ConcurrentQueue<string>();
-
-            public void LogError(string message, Exception exception) => Lines.Enqueue(message);
-            public void LogError(Exception exception) => Lines.Enqueue(exception.Message);
-            public void LogError(string message) => Lines.Enqueue(message);
-            public void LogWarning(string message) => Lines.Enqueue(message);
-            public void LogVerbose(string message) => Lines.Enqueue(message);
-            public void LogInfo(string message) => Lines.Enqueue(message);
-        }
-
         [Fact]
         public void ConsoleLoggerWritesNoMessageAboveItsVerbosity()
         {

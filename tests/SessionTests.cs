@@ -69,13 +69,14 @@ namespace TaggingSession.Tests
         }
 
         [Fact]
-        public async Task TaggingBeforeAClockIsSetIsClockNotInitialized()
+        public async Task TaggingOrUpdatingBeforeAClockIsSetIsClockNotInitialized()
         {
             var broker = await m_host.ConnectBrokerAsync();
             var sessionId = await broker.CreateTaggingSessionAsync(new TaggingSessionInformation { Title = "no clock" });
             var client = await broker.JoinSessionAsync(sessionId, "alice");
 
             Assert.Equal(ErrorCode.ClockNotInitialized, await TestHost.ErrorOf(() => client.AddTaggingEventAsync(new EventDescription { Label = "Goal" })));
+            Assert.Equal(ErrorCode.ClockNotInitialized, await TestHost.ErrorOf(() => client.UpdateTaggingEventAsync("some event", new EventDescription { Label = "Goal" })));
         }
 
         [Fact]

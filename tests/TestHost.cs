@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using System.Threading;
@@ -67,6 +68,21 @@ namespace TaggingSession.Tests
         public long Time => 1000 + m_stopwatch.ElapsedMilliseconds;
 
         public long Scale => 1000;
+    }
+
+    /// <summary>
+    /// Keeps every message that it is given, of any verbosity.
+    /// </summary>
+    public sealed class RecordingLogger : ILogger
+    {
+        public ConcurrentQueue<string> Lines { get; } = new ConcurrentQueue<string>();
+
+        public void LogError(string message, Exception exception) => Lines.Enqueue(message);
+        public void LogError(Exception exception) => Lines.Enqueue(exception.Message);
+        public void LogError(string message) => Lines.Enqueue(message);
+        public void LogWarning(string message) => Lines.Enqueue(message);
+        public void LogVerbose(string message) => Lines.Enqueue(message);
+        public void LogInfo(string message) => Lines.Enqueue(message);
     }
 
     public static class TestHost

@@ -48,11 +48,16 @@ namespace TaggingSessionService
         internal void EnqueueNotification(T notification)
         {
             // Dropped once the notifier is unsubscribed or ReleaseResources has cleared the list.
-            if (m_streamNotifier == null || ! m_streamNotifier.IsSubscribed || m_notificationQueue == null)
+            if (m_streamNotifier == null || ! m_streamNotifier.IsSubscribed)
                 return;
 
             lock (m_accessLock)
             {
+                // Checked under the lock that ReleaseResources takes, so the list and the event
+                // are not cleared between the check and their use.
+                if (m_notificationQueue == null)
+                    return;
+
                 // Adding and signaling under the same lock as the dequeue's count check and Reset
                 // keeps a new item from being left with the event unsignaled.
                 m_notificationQueue.Add(notification);
@@ -65,7 +70,10 @@ namespace TaggingSessionService
         /// </summary>
         internal void Release()
         {
-            m_releaseEvent?.Set();
+            lock (m_accessLock)
+            {
+                m_releaseEvent?.Set();
+            }
         }
 
         /// <summary>
@@ -145,22 +153,25 @@ namespace TaggingSessionService
         {
             // Runs on the queue thread once its loop has ended; items still queued are discarded
             // and later enqueues become no-ops.
-            if (m_canDequeueEvent != null)
+            lock (m_accessLock)
             {
-                m_canDequeueEvent.Dispose();
-                m_canDequeueEvent = null;
-            }
-            
-            if (m_releaseEvent != null)
-            {
-                m_releaseEvent.Dispose();
-                m_releaseEvent = null;
-            }
+                if (m_canDequeueEvent != null)
+                {
+                    m_canDequeueEvent.Dispose();
+                    m_canDequeueEvent = null;
+                }
 
-            if (m_notificationQueue != null)
-            {
-                m_notificationQueue.Clear();
-                m_notificationQueue = null;
+                if (m_releaseEvent != null)
+                {
+                    m_releaseEvent.Dispose();
+                    m_releaseEvent = null;
+                }
+
+                if (m_notificationQueue != null)
+                {
+                    m_notificationQueue.Clear();
+                    m_notificationQueue = null;
+                }
             }
         }
 

@@ -71,12 +71,14 @@ namespace TaggingSessionService
                 bool waitResult = await m_channel.TryWaitForStateChangedAsync(chanState, System.DateTime.UtcNow.AddSeconds(2.0));
 
                 // After a state change within two seconds the method runs again on the new state,
-                // with no limit on how many times; on timeout the channel is dropped without being
-                // shut down.
+                // with no limit on how many times; on timeout the channel is shut down as it is.
                 if (waitResult)
                     await ShutdownAsync();
                 else
+                {
+                    await m_channel.ShutdownAsync();
                     m_channel = null;
+                }
             }
             catch
             { }

@@ -31,15 +31,15 @@ namespace TaggingSessionService
         public override Task<rpcSessionId> CreateTaggingSession(rpcSessionInformation request, ServerCallContext context)
         {
             rpcSessionId sessionId;
-            if (!string.IsNullOrEmpty(request.SessionId) && !m_taggingSessions.ContainsKey(request.SessionId))
-                sessionId = new rpcSessionId(request.SessionId);
-            else
-                sessionId = new rpcSessionId();
-            Logger?.LogInfo($"A new session has been created. Name: '{request.Name}' Description: '{request.Description}' ('{sessionId.Value}')");
-
             var sessionData = new TaggingSessionData(request);
             lock (globalLock)
             {
+                if (!string.IsNullOrEmpty(request.SessionId) && !m_taggingSessions.ContainsKey(request.SessionId))
+                    sessionId = new rpcSessionId(request.SessionId);
+                else
+                    sessionId = new rpcSessionId();
+                Logger?.LogInfo($"A new session has been created. Name: '{request.Name}' Description: '{request.Description}' ('{sessionId.Value}')");
+
                 m_taggingSessions.Add(sessionId.Value, sessionData);
                 NotifyAvailableSessionsChange();
             }
@@ -77,26 +77,33 @@ namespace TaggingSessionService
         // adds an interested client to the service notification subscription list
         public override Task SubscribeToService(rpcSubscriptionToken request, IServerStreamWriter<rpcServiceNotification> responseStream, ServerCallContext context)
         {
-            foreach (ServiceSubscription subscription in m_serviceLevelListeners)
+            ServiceSubscription listener;
+            lock (globalLock)
             {
-                if (subscription.SubscriptionToken == request.Value)
+                foreach (ServiceSubscription subscription in m_serviceLevelListeners)
                 {
-                    var statusDetail = "Subscription token is already in use";
-                    var errorMessage = $"Subscription token {request.Value} is already in use in method 'SubscribeToService'";
-                    var rpcException = new RpcException(new Status(StatusCode.InvalidArgument, errorMessage), statusDetail);
-                    LogException(rpcException, "SubscribeToService", LogVerbosity.Warning);
-                    throw rpcException;
+                    if (subscription.SubscriptionToken == request.Value)
+                    {
+                        var statusDetail = "Subscription token is already in use";
+                        var errorMessage = $"Subscription token {request.Value} is already in use in method 'SubscribeToService'";
+                        var rpcException = new RpcException(new Status(StatusCode.InvalidArgument, errorMessage), statusDetail);
+                        LogException(rpcException, "SubscribeToService", LogVerbosity.Warning);
+                        throw rpcException;
+                    }
                 }
-            }
 
-            var listener = new ServiceSubscription(request.Value, responseStream, m_logger);
-            m_serviceLevelListeners.Add(listener);
+                listener = new ServiceSubscription(request.Value, responseStream, m_logger);
+                m_serviceLevelListeners.Add(listener);
+            }
 
             NotifyServiceConnected(listener).Wait();
             listener.Subscription.KeepSubscribed();
 
-            if (m_serviceLevelListeners.Contains(listener))
-                m_serviceLevelListeners.Remove(listener);
+            lock (globalLock)
+            {
+                if (m_serviceLevelListeners.Contains(listener))
+                    m_serviceLevelListeners.Remove(listener);
+            }
 
             return Task.CompletedTask;
         }
@@ -105,12 +112,15 @@ namespace TaggingSessionService
         public override Task<rpcEmpty> UnsubscribeFromService(rpcSubscriptionToken request, ServerCallContext context)
         {
             ServiceSubscription subscription = null;
-            foreach (ServiceSubscription subs in m_serviceLevelListeners)
-                if (subs.SubscriptionToken == request.Value)
-                {
-                    subscription = subs;
-                    break;
-                }
+            lock (globalLock)
+            {
+                foreach (ServiceSubscription subs in m_serviceLevelListeners)
+                    if (subs.SubscriptionToken == request.Value)
+                    {
+                        subscription = subs;
+                        break;
+                    }
+            }
             if (subscription != null)
                 subscription.Subscription.Unsubscribe();
 
@@ -146,7 +156,7 @@ namespace TaggingSessionService
             // create a unique token
             var token = new rpcRegistrationToken();
 
-            lock (taggingSession)
+            lock (taggingSession.SessionLock)
             {
                 taggingSession.Clients.Add(token.Value, sessionClient);
             }
@@ -1521,8 +1531,6 @@ namespace TaggingSessionService
             string sessionId = null;
             string registrationToken = request.Value;
 
-            Logger?.LogInfo($"Client '{RegistrationTokenToClientName(registrationToken)}' has unsubscribed from session '{sessionId}'");
-
             lock (globalLock)
             {
                 sessionId = RegistrationTokenToSessionId(registrationToken);
@@ -1530,6 +1538,8 @@ namespace TaggingSessionService
                     return Task.FromResult(new rpcEmpty()); ;
                 taggingSession = m_taggingSessions[sessionId];
             }
+
+            Logger?.LogInfo($"Client '{RegistrationTokenToClientName(registrationToken)}' has unsubscribed from session '{sessionId}'");
 
             // get the client
             SessionClient client;
@@ -1706,18 +1716,21 @@ namespace TaggingSessionService
         {
             Task.Delay(5).ContinueWith(arg =>
             {
-                for (int i = m_serviceLevelListeners.Count - 1; i >= 0; i--)
+                lock (globalLock)
                 {
-                    try
+                    for (int i = m_serviceLevelListeners.Count - 1; i >= 0; i--)
                     {
-                        var message = new rpcServiceNotification();
-                        message.SessionListChanged = AvailableTaggingSessionsToRpc();
-                        m_serviceLevelListeners[i].Subscription.PostNotification(message);
-                    }
-                    catch (Exception exception)
-                    {
-                        m_serviceLevelListeners[i].Subscription.Unsubscribe();
-                        Logger?.LogError($"An error has occured while attempting to notify subscriber with token {m_serviceLevelListeners[i].SubscriptionToken} for session listing. Subscriber has been unsubscribed.", exception);
+                        try
+                        {
+                            var message = new rpcServiceNotification();
+                            message.SessionListChanged = AvailableTaggingSessionsToRpc();
+                            m_serviceLevelListeners[i].Subscription.PostNotification(message);
+                        }
+                        catch (Exception exception)
+                        {
+                            m_serviceLevelListeners[i].Subscription.Unsubscribe();
+                            Logger?.LogError($"An error has occured while attempting to notify subscriber with token {m_serviceLevelListeners[i].SubscriptionToken} for session listing. Subscriber has been unsubscribed.", exception);
+                        }
                     }
                 }
             });
@@ -2487,13 +2500,24 @@ namespace TaggingSessionService
                         NotifyAvailableSessionsChange();
                     }
 
-                    // unsubscribe all currently subscribed clients
+                    // unsubscribe all currently subscribed clients, once told that their session is
+                    // closed: the delayed notifications above only run after the sessions are cleared
                     foreach (var session in m_taggingSessions.Values)
                     {
                         foreach (var client in session.Clients.Values)
                         {
                             if (client.Subscription.IsSubscribed)
+                            {
+                                try
+                                {
+                                    client.Subscription.NotifyAsync(new rpcSessionNotification { SessionClosed = new rpcSessionClosedNotification() }).Wait();
+                                }
+                                catch (Exception exception)
+                                {
+                                    Logger?.LogError($"An error has occured while attempting to notify client '{client.ClientInformation.Name}' for session closing.", exception);
+                                }
                                 client.Subscription.Unsubscribe();
+                            }
                         }
                     }
 

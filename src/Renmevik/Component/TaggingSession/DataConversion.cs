@@ -195,8 +195,8 @@ namespace Renmevik.Component.TaggingSession
             {
                 PeriodId = new PeriodId()
                 {
-                    Id = rpcPeriod.Id.Id,
-                    ParentGameId = rpcPeriod.Id.ParentGameId,
+                    Id = rpcPeriod.Id?.Id,
+                    ParentGameId = rpcPeriod.Id?.ParentGameId,
                 },
                 Metadata = DataConversion.FromGrpc(rpcPeriod.Metadata),
                     CueIn = toLocalTime(rpcPeriod.CueIn),

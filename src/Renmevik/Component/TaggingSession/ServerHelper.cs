@@ -125,8 +125,10 @@ namespace Renmevik.Component.TaggingSession
                 var endPoint = GetEndPoint(ipAddress, port);
                 Logger?.LogInfo(string.Format("***************** IsServerRunning before ConnectAsync {0}", endPoint));
                 // The connect gives up after 5000 ms, and a timeout counts as not running.
-                var cts = new System.Threading.CancellationTokenSource(5000);
-                await broker.ConnectAsync(endPoint, cts.Token);
+                using (var cts = new System.Threading.CancellationTokenSource(5000))
+                {
+                    await broker.ConnectAsync(endPoint, cts.Token);
+                }
 
                 Logger?.LogInfo(string.Format("***************** IsServerRunning before DisconnectAsync {0}", endPoint));
                 // A failed disconnect still reports true, since the connect already proved the

@@ -356,10 +356,7 @@ namespace Renmevik.Component.TaggingSession
                 tsiList.Add(tsi);
             }
 
-            // The null check and the invoke read the field separately, so an unsubscribe between
-            // them can cause a NullReferenceException; the exception would end the listening loop.
-            if (SessionListChanged != null)
-                SessionListChanged(this, tsiList);
+            SessionListChanged?.Invoke(this, tsiList);
 
         }
 

@@ -117,25 +117,25 @@ namespace Renmevik.Component.TaggingSession
 
                 // In any case, set the state to Disconnected
                 ConnectionState = ConnectionState.Disconnected;
-
-                if (m_serviceClient != null)
-                {
-                    try
-                    {
-                        await m_serviceClient.ShutdownAsync();
-                    }
-                    catch
-                    {
-                        // Ignore network errors and proceed cleanup (set reference to null)
-                    }
-                    m_serviceClient = null;
-                }
             }
             catch (Exception ex)
             {
                 // Any failure still ends in Disconnected; the error is logged and not rethrown.
                 ConnectionState = ConnectionState.Disconnected;
                 Logger?.LogError($"TaggingSessionClient - Failed to leave the tagging session {m_sessionId}", ex);
+            }
+
+            if (m_serviceClient != null)
+            {
+                try
+                {
+                    await m_serviceClient.ShutdownAsync();
+                }
+                catch
+                {
+                    // Ignore network errors and proceed cleanup (set reference to null)
+                }
+                m_serviceClient = null;
             }
 
         }

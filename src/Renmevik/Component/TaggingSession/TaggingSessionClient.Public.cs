@@ -239,7 +239,16 @@ namespace Renmevik.Component.TaggingSession
 
             try
             {
-                await FetchSamplingPoint(cancellationToken);
+                try
+                {
+                    await FetchSamplingPoint(cancellationToken);
+                }
+                catch (TaggingSessionException)
+                {
+                    // A round that fails, as while the service can't be reached, adds no sample,
+                    // and the next one waits 10 s more instead of ending the chain.
+                    await Task.Delay(10000, cancellationToken);
+                }
 
                 int delay = 10000; // 10 sec
                 // 5 ms for the first sample and 1 s until the window is full, so an offset appears

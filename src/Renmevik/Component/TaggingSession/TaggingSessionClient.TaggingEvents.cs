@@ -66,6 +66,8 @@ namespace Renmevik.Component.TaggingSession
         {
             if (m_serviceClient == null) return;
 
+            ThrowExceptionOnInvalidClockState();
+
             try
             {
                 rpcTaggingEventInformation grpcEventInformation = DataConversion.ToGrpc(eventDescription, LocalToServerTime);
@@ -124,16 +126,18 @@ namespace Renmevik.Component.TaggingSession
                     RegistrationToken = m_registrationToken
                 };
 
-                Grpc.Core.AsyncServerStreamingCall<rpcTaggingEvent> rs = m_serviceClient.GetTaggingEvents(request);
-                var streamResponse = rs.ResponseStream;
-
-                while (await streamResponse.MoveNext(cancellationToken))
+                using (Grpc.Core.AsyncServerStreamingCall<rpcTaggingEvent> rs = m_serviceClient.GetTaggingEvents(request))
                 {
-                    rpcTaggingEvent reply = streamResponse.Current;
-                    EventDescription eventDescription = DataConversion.FromGrpc(reply.EventInformation, ServerToLocalTime);
-                    // Throws on a repeated event id, as Dictionary.Add does, and the whole call
-                    // then fails.
-                    taggingEvents.Add(reply.Id, eventDescription);
+                    var streamResponse = rs.ResponseStream;
+
+                    while (await streamResponse.MoveNext(cancellationToken))
+                    {
+                        rpcTaggingEvent reply = streamResponse.Current;
+                        EventDescription eventDescription = DataConversion.FromGrpc(reply.EventInformation, ServerToLocalTime);
+                        // Throws on a repeated event id, as Dictionary.Add does, and the whole call
+                        // then fails.
+                        taggingEvents.Add(reply.Id, eventDescription);
+                    }
                 }
             }
             catch (Exception ex)

@@ -104,7 +104,7 @@ namespace Renmevik.Component.TaggingSession.Implementations
             {
                 IPInterfaceProperties properties = adapter.GetIPProperties();
                 Log("\n");
-                Log(adapter.Description);
+                Log("{0}", adapter.Description);
                 // Draws an underline of = characters that is as long as the adapter description.
                 Log(String.Empty.PadLeft(adapter.Description.Length, '='));
                 Log("  Interface type .......................... : {0}", adapter.NetworkInterfaceType);
