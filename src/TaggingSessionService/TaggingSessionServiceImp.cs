@@ -158,7 +158,11 @@ namespace TaggingSessionService
 
             lock (taggingSession.SessionLock)
             {
-                taggingSession.Clients.Add(token.Value, sessionClient);
+                // the client lists are also read under globalLock, by the registration token lookups
+                lock (globalLock)
+                {
+                    taggingSession.Clients.Add(token.Value, sessionClient);
+                }
             }
 
             Logger?.LogInfo($"Client '{request.ClientInformation.Name}' has joined session '{sessionId}' with registration token {token.Value}");
@@ -211,7 +215,7 @@ namespace TaggingSessionService
         public override Task<rpcSessionTime> GetSessionTime(rpcRegistrationToken request, ServerCallContext context)
         {
             var sessionTime = new rpcSessionTime();
-            sessionTime.Time = DateTime.Now.Ticks - new DateTime(2019, 11, 06).Ticks;
+            sessionTime.Time = DateTime.UtcNow.Ticks - new DateTime(2019, 11, 06).Ticks;
             sessionTime.Scale = gTicksPerSecond;
 
             return Task.FromResult(sessionTime);
@@ -2421,7 +2425,10 @@ namespace TaggingSessionService
                 if (client.Subscription.IsSubscribed)
                     client.Subscription.Unsubscribe();
 
-                taggingSession.Clients.Remove(registrationToken);
+                lock (globalLock)
+                {
+                    taggingSession.Clients.Remove(registrationToken);
+                }
             }
 
             Logger?.LogInfo($"Client '{clientName}' has left session '{sessionId}'. {taggingSession.Clients.Count} clients are still connected");
