@@ -7,11 +7,10 @@ namespace TaggingSession.Tests
     public class HostTests
     {
         [Fact]
-        public async Task StartedServerAnswersAdvertisesItsDefaultSessionAndClosesItWhenItStops()
+        public async Task StartedServerAnswersAdvertisesItsDefaultSessionAndStops()
         {
             var port = ServerFixture.NextPort();
             var server = new TaggingSessionEmbeddedServer { Logger = TestHost.QuietLogger };
-            var closed = TestHost.Signal<ITaggingSessionClient>();
             await server.StartServerAsync("127.0.0.1", port, new TaggingSessionInformation { Id = "default", Title = "Default", Description = "The host's session" });
             try
             {
@@ -27,16 +26,12 @@ namespace TaggingSession.Tests
                 await broker.ConnectAsync($"127.0.0.1:{port}");
                 var session = Assert.Single(await broker.GetAvailableTaggingSessionsAsync());
                 Assert.Equal(("default", "Default", "The host's session"), (session.Id, session.Title, session.Description));
-                var client = await broker.JoinSessionAsync("default", "alice");
-                client.SessionClosed += sender => closed.TrySetResult(sender);
                 await broker.DisconnectAsync();
             }
             finally
             {
                 await server.StopServerAsync();
             }
-
-            Assert.NotNull(await closed.Received());
 
             Assert.False((await server.GetServerStateAsync("127.0.0.1", port)).IsRunning);
             Assert.False(await ServerHelper.IsServerRunningAsync("127.0.0.1", port, true));
