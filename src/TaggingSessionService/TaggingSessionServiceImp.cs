@@ -2499,16 +2499,15 @@ namespace TaggingSessionService
             {
                 try
                 {
-                    // close all existing sessions and notifies their participants
+                    // close all existing sessions
                     foreach (KeyValuePair<string, TaggingSessionData> entry in m_taggingSessions)
                     {
                         entry.Value.Advertised = false;
-                        NotifySessionClosed(entry.Key);
                         NotifyAvailableSessionsChange();
                     }
 
-                    // unsubscribe all currently subscribed clients, once told that their session is
-                    // closed: the delayed notifications above only run after the sessions are cleared
+                    // tell each subscribed client that its session is closed, then unsubscribe it; the
+                    // delayed NotifySessionClosed would only run once the sessions are cleared below
                     foreach (var session in m_taggingSessions.Values)
                     {
                         foreach (var client in session.Clients.Values)
