@@ -33,7 +33,7 @@ namespace Renmevik.Component.TaggingSession
         /// reused modulo samplingWindow once the window is full.
         /// </summary>
         private Tuple<long, long, long>[] m_timeSamples = new Tuple<long, long, long>[samplingWindow];
-        private object tscsLock = new object();
+        private object m_clockSynchronizationLock = new object();
         /// <summary>
         /// long.MinValue is the "not synchronized" marker; IsSynchronized and every time conversion
         /// test for it.
@@ -50,7 +50,6 @@ namespace Renmevik.Component.TaggingSession
         /// </summary>
         private int m_samplingIndex;
         private static int samplingWindow = 20;
-        private object tsscLock = new object();
 
         internal TaggingSessionClient(string endpoint, string clientName)
         {
@@ -88,7 +87,7 @@ namespace Renmevik.Component.TaggingSession
                 m_clock = value;
                 // A new clock has its own origin and scale, so old samples and the old offset no
                 // longer apply; they are dropped before sampling restarts.
-                CancelAndResetClockSynchonization();
+                CancelAndResetClockSynchronization();
                 LaunchClockSynchronization();
             }
         }

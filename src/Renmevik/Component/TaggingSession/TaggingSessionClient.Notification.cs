@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using TaggingSessionService;
-using Renmevik.Component.TaggingSession;
 
 namespace Renmevik.Component.TaggingSession
 {

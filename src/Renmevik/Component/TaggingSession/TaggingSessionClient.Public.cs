@@ -82,7 +82,7 @@ namespace Renmevik.Component.TaggingSession
         /// </summary>
         private long LocalToServerTime(long localTime)
         {
-            lock (tscsLock)
+            lock (m_clockSynchronizationLock)
             {
                 if (localTime == -1) return -1;
 
@@ -98,7 +98,7 @@ namespace Renmevik.Component.TaggingSession
         /// </summary>
         private long ServerToLocalTime(long serverTime)
         {
-            lock (tscsLock)
+            lock (m_clockSynchronizationLock)
             {
                 if (m_tsOffset == long.MinValue) return -1;
 
@@ -110,7 +110,7 @@ namespace Renmevik.Component.TaggingSession
 
         private long LocalToServerSpan(long localSpan)
         {
-            lock (tscsLock)
+            lock (m_clockSynchronizationLock)
             {
                 // Guards the division by a zero local scale; long.MinValue is returned as the
                 // failure marker.
@@ -128,9 +128,9 @@ namespace Renmevik.Component.TaggingSession
             UpdateClockSynchronizationAndScheduleNext(m_cancelClockSynchronizationTokenSource.Token);
         }
 
-        private void CancelAndResetClockSynchonization()
+        private void CancelAndResetClockSynchronization()
         {
-            lock (tscsLock)
+            lock (m_clockSynchronizationLock)
             {
                 if (m_cancelClockSynchronizationTokenSource != null)
                 {
@@ -157,26 +157,26 @@ namespace Renmevik.Component.TaggingSession
             var tsForTl = await GetSessionTimeAsync(cancellationToken);
             if (tsForTl == null) return;
 
-            long tlReyr = m_clock.Time;
+            long tlRx = m_clock.Time;
 
             // The server time is assumed to be taken halfway through the round trip, so the local
             // midpoint is paired with it. Example: sent at 1000, received at 1040, paired local
             // time is 1020.
-            long tl = (tlTx + tlReyr) / 2;
+            long tl = (tlTx + tlRx) / 2;
 
             Logger?.LogVerbose($"TaggingSessionClient - Adding sample tl = {tl} ({(double)tl / m_clock.Scale} sec.) ts = {tsForTl.Item1} ({(double)tsForTl.Item1 / tsForTl.Item2} sec.) for clock offset estimation");
-            Logger?.LogVerbose($">>> The 'GetSessionTime' request took {tlReyr - tlTx} ({(double)(tlReyr - tlTx) / m_clock.Scale} sec.)");
+            Logger?.LogVerbose($">>> The 'GetSessionTime' request took {tlRx - tlTx} ({(double)(tlRx - tlTx) / m_clock.Scale} sec.)");
 
             // Only for logging; the offset actually used comes from UpdateClockOffsetEstimation.
             long serviceOffset = (long)(tsForTl.Item1 - ((double)tl / m_clock.Scale) * m_scaleServer);
             Logger?.LogVerbose($">>>> This sample alone would lead to an offset of {serviceOffset} ({(double)serviceOffset / m_scaleServer} sec)");
 
-            AddSamplePoint(tlTx, tlReyr, tsForTl.Item1, cancellationToken);
+            AddSamplePoint(tlTx, tlRx, tsForTl.Item1, cancellationToken);
         }
 
         private void AddSamplePoint(long localTimeTx, long localTimeRx, long serverTime, CancellationToken cancellationToken)
         {
-            lock (tscsLock)
+            lock (m_clockSynchronizationLock)
             {
                 // A sample that arrives after a cancel/reset must not land in the fresh buffer.
                 if (cancellationToken.IsCancellationRequested) return;
@@ -190,7 +190,7 @@ namespace Renmevik.Component.TaggingSession
 
         private void UpdateClockOffsetEstimation(CancellationToken cancellationToken)
         {
-            lock (tscsLock)
+            lock (m_clockSynchronizationLock)
             {
                 if (cancellationToken.IsCancellationRequested) return;
 

@@ -126,7 +126,7 @@ namespace Renmevik.Component.TaggingSession
                     RegistrationToken = m_registrationToken
                 };
 
-                using (Grpc.Core.AsyncServerStreamingCall<rpcTaggingEvent> rs = m_serviceClient.GetTaggingEvents(request))
+                using (AsyncServerStreamingCall<rpcTaggingEvent> rs = m_serviceClient.GetTaggingEvents(request))
                 {
                     var streamResponse = rs.ResponseStream;
 
