@@ -41,7 +41,7 @@ namespace Renmevik.Component.TaggingSession
 
         /// <summary>
         /// Connect to a tagging session service at a given endpoint.
-        /// If the brocker is already connected to that service's endpoint, nothing is done, 
+        /// If the broker is already connected to that service's endpoint, nothing is done, 
         /// otherwise the broker connects to the new service.
         /// </summary>
         /// <param name="endPoint">The target service's endpoint expressed as a <host>:<port> string. For example 192.168.1.14:13380</param>
@@ -143,7 +143,7 @@ namespace Renmevik.Component.TaggingSession
             catch (Exception ex)
             {
                 if (Logger != null)
-                    Logger.LogError(String.Format("Failed to create a tagging session"), ex);
+                    Logger.LogError("Failed to create a tagging session", ex);
 
                 throw new TaggingSessionException(ex);
             }
@@ -193,11 +193,11 @@ namespace Renmevik.Component.TaggingSession
                 // a missing SessionDescription are also reported as TaggingSessionException.
                 foreach (var s in rpcResult.Sessions)
                 {
-                    var tsi = new TaggingSessionInformation();
+                    var tsi = new TaggingSessionInformation
                     {
-                        tsi.Id = s.SessionId.Value;
-                        tsi.Title = s.SessionDescription.Name;
-                        tsi.Description = s.SessionDescription.Description;
+                        Id = s.SessionId.Value,
+                        Title = s.SessionDescription.Name,
+                        Description = s.SessionDescription.Description
                     };
                     sessionList.Add(tsi);
                 }
@@ -205,7 +205,7 @@ namespace Renmevik.Component.TaggingSession
             catch (Exception ex)
             {
                 if (Logger != null)
-                    Logger.LogError(string.Format("Failed to retrieve the tagging sessions"), ex);
+                    Logger.LogError("Failed to retrieve the tagging sessions", ex);
 
                 throw new TaggingSessionException(ex);
             }
@@ -241,12 +241,12 @@ namespace Renmevik.Component.TaggingSession
             catch (Exception ex)
             {
                 if (Logger != null)
-                    Logger.LogError(String.Format("Failed to initialize a TaggingSessionClient"), ex);
+                    Logger.LogError("Failed to initialize a TaggingSessionClient", ex);
 
                 throw new TaggingSessionException(ex);
             }
 
-            return taggingSessionClient as ITaggingSessionClient;
+            return taggingSessionClient;
         }
 
         public event SessionListChangedHandler SessionListChanged;
@@ -313,18 +313,18 @@ namespace Renmevik.Component.TaggingSession
                 while (await notificationStream.MoveNext(CancellationToken.None))
                 {
                     var notification = notificationStream.Current;
-                    HandleServiceNotication(notification);
+                    HandleServiceNotification(notification);
                 }
             }
             catch (Exception ex)
             {
                 if (Logger != null)
-                    Logger.LogError(String.Format("The notification stream reported an exception"), ex);
+                    Logger.LogError("The notification stream reported an exception", ex);
 
             }
         }
 
-        private void HandleServiceNotication(rpcServiceNotification notification)
+        private void HandleServiceNotification(rpcServiceNotification notification)
         {
             // Connected needs no action here, and any other notification case is ignored.
             switch (notification.NotificationCase)
@@ -347,11 +347,11 @@ namespace Renmevik.Component.TaggingSession
             List<TaggingSessionInformation> tsiList = new List<TaggingSessionInformation>();
             foreach (var s in sessionList.Sessions)
             {
-                var tsi = new TaggingSessionInformation();
+                var tsi = new TaggingSessionInformation
                 {
-                    tsi.Id = s.SessionId.Value;
-                    tsi.Title = s.SessionDescription.Name;
-                    tsi.Description = s.SessionDescription.Description;
+                    Id = s.SessionId.Value,
+                    Title = s.SessionDescription.Name,
+                    Description = s.SessionDescription.Description
                 };
                 tsiList.Add(tsi);
             }
@@ -396,7 +396,7 @@ namespace Renmevik.Component.TaggingSession
                 await ShutdownServiceClient();
 
                 if (Logger != null)
-                    Logger.LogError(String.Format("Failed to disconnect from service"), ex);
+                    Logger.LogError("Failed to disconnect from service", ex);
 
                 // Rethrow
                 throw new TaggingSessionException(ex);
@@ -432,8 +432,7 @@ namespace Renmevik.Component.TaggingSession
             const string MaxReconnectBackoffMs = "grpc.max_reconnect_backoff_ms";
             // Caps the gRPC reconnect backoff at 5000 ms, so a dropped channel retries at least
             // every 5 seconds instead of waiting for the library's longer default.
-            var opt0 = new ChannelOption(MaxReconnectBackoffMs, 5000);
-            ChannelOption[] options = { opt0, };
+            ChannelOption[] options = { new ChannelOption(MaxReconnectBackoffMs, 5000) };
 
             // create channel
             Channel channel = new Channel(m_serviceEndPoint, ChannelCredentials.Insecure, options);
