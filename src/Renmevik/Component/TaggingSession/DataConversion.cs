@@ -80,7 +80,7 @@ namespace Renmevik.Component.TaggingSession
         /// </summary>
         internal static rpcPeriodId ToGrpc(IPeriodId periodId)
         {
-            return new rpcPeriodId() { Id = (string)(periodId.Id), ParentGameId = (string)(periodId.ParentGameId) };
+            return new rpcPeriodId() { Id = periodId.Id, ParentGameId = periodId.ParentGameId };
         }
 
         internal static IPeriodId FromGrpc(rpcPeriodId rpcPeriodId)

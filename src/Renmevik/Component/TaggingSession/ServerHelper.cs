@@ -21,8 +21,6 @@ namespace Renmevik.Component.TaggingSession
         /// </summary>
         private static bool IsPortOccupied(string ipAddress, int port)
         {
-            var endPoint = string.Format("{0}:{1}", ipAddress, port);
-
             using (var client = new System.Net.Sockets.TcpClient())
             {
                 try
@@ -77,7 +75,6 @@ namespace Renmevik.Component.TaggingSession
         public static List<EndPointInfo> GetLocalEndPointInfos()
         {
             var output = new List<EndPointInfo>();
-            var infos = new List<UnicastIPAddressInformation>();
             try
             {
                 foreach (var networkInterface in NetworkInterface.GetAllNetworkInterfaces())
@@ -100,7 +97,6 @@ namespace Renmevik.Component.TaggingSession
                                 };
 
                                 output.Add(info);
-                                infos.Add(ip);
                             }
                     }
                     }

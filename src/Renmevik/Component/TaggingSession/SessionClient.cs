@@ -2,9 +2,9 @@ namespace Renmevik.Component.TaggingSession
 {
     internal class SessionClient : ISessionClient
     {
-        public SessionClient(string Id, string name, bool subscribed)
+        public SessionClient(string id, string name, bool subscribed)
         {
-            PublicId = Id;
+            PublicId = id;
             Name = name;
             IsSubscribed = subscribed;
         }

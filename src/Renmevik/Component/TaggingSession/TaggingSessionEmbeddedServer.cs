@@ -32,9 +32,9 @@ namespace Renmevik.Component.TaggingSession
                 testAddress = IPAddress.Loopback.ToString();
             }
 
-            var EndPoint = ServerHelper.GetEndPoint(ipAddress, port);
+            var endPoint = ServerHelper.GetEndPoint(ipAddress, port);
 
-            Logger?.LogVerbose($"***************** EmbeddedServer.StartServerAsync START {EndPoint}");
+            Logger?.LogVerbose($"***************** EmbeddedServer.StartServerAsync START {endPoint}");
 
             // The null address makes the state check look at the port across all interfaces, so a
             // service bound to any local address counts as already running.
@@ -48,8 +48,8 @@ namespace Renmevik.Component.TaggingSession
                 {
                     Logger?.LogError($"The Live Collaboration service is already running on {ep.IPAddress}:{serverState.Port} [{ep.NetworkInterfaceType}] ({ep.Name})");
                 }
-                Logger?.LogError($"The Live Collaboration service is already running on the requested end point {EndPoint}.");
-                throw new TaggingSessionServerException($"The Live Collaboration service is already running on {EndPoint}", ServerErrorCode.InvalidOperation);
+                Logger?.LogError($"The Live Collaboration service is already running on the requested end point {endPoint}.");
+                throw new TaggingSessionServerException($"The Live Collaboration service is already running on {endPoint}", ServerErrorCode.InvalidOperation);
             }
 
             m_service = new TaggingSessionServiceImp();
@@ -82,15 +82,13 @@ namespace Renmevik.Component.TaggingSession
                 // The dump's return value is discarded here; only the log line below records the
                 // exception.
                 TaggingSessionServerException.Dump(ex, "    ");
-                Logger?.LogError( $"Failed to start the Live Collaboration service on {EndPoint}\n{ex}" );
-                throw new TaggingSessionServerException($"Failed to start the service on {EndPoint}", ex);
+                Logger?.LogError( $"Failed to start the Live Collaboration service on {endPoint}\n{ex}" );
+                throw new TaggingSessionServerException($"Failed to start the service on {endPoint}", ex);
             }
 
             // Start can return before the port answers, so it is polled every 2 seconds until it
             // responds or 60 seconds pass, which is about 30 probes.
             var start = DateTime.UtcNow;
-
-            var count = 0;
 
             while (true)
             {
@@ -101,21 +99,19 @@ namespace Renmevik.Component.TaggingSession
                     {
                         Logger?.LogInfo( $"The Live Collaboration service is now available on {ep.IPAddress}:{updatedServerState.Port} [{ep.NetworkInterfaceType}] ({ep.Name})");
                     }
-                    Logger?.LogVerbose($"***************** EmbeddedServer.StartServerAsync on {EndPoint} SUCCESS");
+                    Logger?.LogVerbose($"***************** EmbeddedServer.StartServerAsync on {endPoint} SUCCESS");
                     break;
                 }
 
                 if ( (DateTime.UtcNow - start).TotalSeconds > 60 )
                 {
-                    Logger?.LogError($"***************** EmbeddedServer.StartServerAsync ERROR Starting the service on {EndPoint} timed out");
-                    throw new TaggingSessionServerException($"Starting the service on {EndPoint} timed out", ServerErrorCode.StartTimedOut);
+                    Logger?.LogError($"***************** EmbeddedServer.StartServerAsync ERROR Starting the service on {endPoint} timed out");
+                    throw new TaggingSessionServerException($"Starting the service on {endPoint} timed out", ServerErrorCode.StartTimedOut);
                 }
 
-                Logger?.LogVerbose($"***************** EmbeddedServer.StartServerAsync server not yet ready on {EndPoint}");
+                Logger?.LogVerbose($"***************** EmbeddedServer.StartServerAsync server not yet ready on {endPoint}");
 
                 await Task.Delay( 2 * 1000 );
-
-                count++;
             }
 
             // A null default session skips this step, and the server then starts with no sessions.

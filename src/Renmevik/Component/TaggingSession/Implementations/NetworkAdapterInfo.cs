@@ -30,10 +30,10 @@ namespace Renmevik.Component.TaggingSession.Implementations
                 }
             }
 
-            var anyAddressParts = adapterProperties.AnycastAddresses;
-            if (anyAddressParts != null)
+            var anycastAddresses = adapterProperties.AnycastAddresses;
+            if (anycastAddresses != null)
             {
-                foreach (var any in anyAddressParts)
+                foreach (var any in anycastAddresses)
                 {
                     Log("  Anycast Address .......................... : {0} {1} {2}",
                         any.Address,
@@ -43,10 +43,10 @@ namespace Renmevik.Component.TaggingSession.Implementations
                 Log("\n");
             }
 
-            var multiAddressParts = adapterProperties.MulticastAddresses;
-            if (multiAddressParts != null)
+            var multicastAddresses = adapterProperties.MulticastAddresses;
+            if (multicastAddresses != null)
             {
-                foreach (var multi in multiAddressParts)
+                foreach (var multi in multicastAddresses)
                 {
                     Log("  Multicast Address ....................... : {0} {1} {2}",
                         multi.Address,
@@ -56,11 +56,11 @@ namespace Renmevik.Component.TaggingSession.Implementations
                 Log("\n");
             }
 
-            var uniAddresses = adapterProperties.UnicastAddresses;
-            if (uniAddresses != null)
+            var unicastAddresses = adapterProperties.UnicastAddresses;
+            if (unicastAddresses != null)
             {
                 var fmt = "dddd, MMMM dd, yyyy  hh:mm:ss tt";
-                foreach (var uni in uniAddresses)
+                foreach (var uni in unicastAddresses)
                 {
                     Log("  Unicast Address ......................... : {0}", uni.Address);
                     Log("     Prefix Origin ........................ : {0}", uni.PrefixOrigin);
