@@ -13,7 +13,7 @@ namespace TaggingSessionService
         private Dictionary<string, TaggingSessionData> m_taggingSessions = new Dictionary<string, TaggingSessionData>();
         private object globalLock = new object();
         private ILogger m_logger = new ConsoleLogger();
-        const long gTicksPerSecond = 10 * 1000 * 1000;
+        const long gTicksPerSecond = TimeSpan.TicksPerSecond;
 
         public ILogger Logger { get { return m_logger; } set { m_logger = value; } }
 
@@ -577,7 +577,7 @@ namespace TaggingSessionService
         }
 
         // replies with running game id if there is one, or an error if the client isn't registered on a session
-        public override Task<rpcGameId> GetRunningGameId(rpcRegistrationToken request, Grpc.Core.ServerCallContext context)
+        public override Task<rpcGameId> GetRunningGameId(rpcRegistrationToken request, ServerCallContext context)
         {
             TaggingSessionData taggingSession = null;
             string sessionId = null;
@@ -1293,7 +1293,7 @@ namespace TaggingSessionService
         }
         
         // replies with running game time id if there is one, or an error if the client isn't registered on a session
-        public override Task<rpcGameTimeId> GetCurrentGameTimeId(rpcRegistrationToken request, Grpc.Core.ServerCallContext context)
+        public override Task<rpcGameTimeId> GetCurrentGameTimeId(rpcRegistrationToken request, ServerCallContext context)
         {
             TaggingSessionData taggingSession = null;
             string sessionId = null;
@@ -1539,7 +1539,7 @@ namespace TaggingSessionService
             {
                 sessionId = RegistrationTokenToSessionId(registrationToken);
                 if (string.IsNullOrEmpty(sessionId))
-                    return Task.FromResult(new rpcEmpty()); ;
+                    return Task.FromResult(new rpcEmpty());
                 taggingSession = m_taggingSessions[sessionId];
             }
 
@@ -1579,7 +1579,7 @@ namespace TaggingSessionService
             {
                 sessionId = RegistrationTokenToSessionId(registrationToken);
                 if (string.IsNullOrEmpty(sessionId))
-                    return Task.FromResult(new rpcEmpty()); ;
+                    return Task.FromResult(new rpcEmpty());
                 taggingSession = m_taggingSessions[sessionId];
             }
 
@@ -1668,12 +1668,12 @@ namespace TaggingSessionService
                     if (!taggingSession.Advertised)
                         continue;
 
-                    var tagginSession = new rpcTaggingSession
+                    var rpcSession = new rpcTaggingSession
                     {
                         SessionDescription = taggingSession.SessionInformation,
                         SessionId = new rpcSessionId(entry.Key)
                     };
-                    response.Sessions.Add(tagginSession);
+                    response.Sessions.Add(rpcSession);
                 }
             }
 
